@@ -69,9 +69,9 @@ namespace Remo_Mortion_Editor
             // slot number up to amount - 1.
             svoButton = new sButton[amount];
 
-            // Integer division gives one 100-pixel column per full sixteen slots plus margin, e.g.
-            // 32 slots make 32/16*100+30 = 230.
-            this.Size = new Size(amount/16*100+30,496);
+            // One 100-pixel column per sixteen slots, a partial column counted whole, plus margin,
+            // e.g. 32 slots make (32+15)/16*100+30 = 230.
+            this.Size = new Size((amount+15)/16*100+30,496);
 
             int i=0, mIdx=0, sIdx=0;
             while (sIdx < amount)
@@ -125,6 +125,7 @@ namespace Remo_Mortion_Editor
             // ShowDialog blocks until the detail dialog closes, so the state read below reflects
             // any edits made there.
             myRobotMakeSub.ShowDialog();
+            myRobotMakeSub.Dispose();
             // Only the exact string "ON" shows the slot as in use; any other value blanks the
             // button.
             if (myRobotInfo.SvoOnOff[tempButton.Id] == "ON")

@@ -55,6 +55,10 @@ public class RobotMakeTests
         Assert.Equal(FlatStyle.Flat, slots[1].FlatStyle);
         Assert.Equal(new Point(10, 385), slots[15].Location);
         Assert.Equal(new Point(110, 10), slots[16].Location);
+
+        // A partial column still gets its width: slot 20 of 20 lies inside the window.
+        var few = new RobotMake(new RobotInfo { SvoButtonAmount = 20 });
+        Assert.InRange(Slots(few)[19].Right, 0, few.ClientSize.Width);
     }
 
     [Fact]
