@@ -117,8 +117,7 @@ namespace Remo_Mortion_Editor
 
         private void svoButton_Click(object sender, EventArgs e)
         {
-            sButton tempButton = new sButton();
-            tempButton = (sButton)sender;
+            sButton tempButton = (sButton)sender;
 
             RobotMakeSub myRobotMakeSub = new RobotMakeSub(myRobotInfo, tempButton.Id);
       
